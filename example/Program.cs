@@ -1,10 +1,10 @@
-// Does Unity's part: builds the scene, starts the turret and runs its frames of 0.1 s.
+// Does Unity's part: builds the scene and runs its frames.
 using UnityEngine;
 
 var robot = new GameObject("robot") { tag = "Player" };
 robot.transform.position = new Vector3(10, 0, 0);
 new GameObject("car") { tag = "PlayerCar" }.transform.position = new Vector3(0, 0, -15);
-Engine.Run(frame => { if (frame == 50) robot.SetActive(false); });
+Engine.Run(frame => { if (frame == 50) robot.activeSelf = false; });
 
 static class Engine {
 	public static void Run(Action<int> beforeUpdate) {

@@ -41,7 +41,7 @@ public class ShootRocket : MonoBehaviour {
 
 	void rocketShoot(){
 
-        if (targetBody)
+        if (targetBody && targetBody.gameObject.activeSelf)
         {
 			// Fires only when the target is closer than 20 units.
 			if (Vector3.Distance(targetBody.position, transform.position)<20) {
@@ -50,7 +50,7 @@ public class ShootRocket : MonoBehaviour {
 				// turret's name.
 				rocket.transform.GetChild (1).gameObject.name = gameObject.name;
 				// Pushes the rocket along its own local minus Z axis.
-				rocket.GetComponent<Rigidbody> ().AddForce (rocket.transform.TransformDirection (new Vector3 (0, 0, -1f)));
+				rocket.GetComponent<Rigidbody> ().AddForce (rocket.transform.TransformDirection (new Vector3 (0, 0, -20f)), ForceMode.VelocityChange);
 				Destroy (rocket, 1.5f);
 			}
 

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: what src/ and the example call; no physics, rendering, nested
-// positions or second repeating call. A rotation is a heading in degrees about the vertical axis.
+// Stand-in for the Unity engine: only what src/ and the example call. A rotation is a heading in degrees.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -35,9 +34,15 @@ public class Component : Object {
 	public Transform transform => gameObject.transform;
 }
 
+public enum ForceMode { Force, VelocityChange }
+
 public class Rigidbody : Component {
-	public Vector3 force;
-	public void AddForce(Vector3 force) { this.force = force; }
+	public Vector3 velocity;
+	// Force mode: one 0.02 s step from rest, on a mass of 1.
+	public void AddForce(Vector3 force, ForceMode mode = 0) {
+		float k = mode == 0 ? .02f : 1;
+		velocity = new(force.x * k, force.y * k, force.z * k);
+	}
 }
 
 public class Transform : Component {
@@ -60,7 +65,6 @@ public class GameObject : Object {
 	public bool activeSelf = true;
 	public Transform transform;
 	public GameObject(string name) { this.name = name; transform = (Transform)AddComponent(typeof(Transform)); scene.Add(this); }
-	public void SetActive(bool value) { activeSelf = value; }
 	public Component AddComponent(Type type) {
 		var c = (Component)Activator.CreateInstance(type);
 		c.gameObject = this;

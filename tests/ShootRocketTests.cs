@@ -13,7 +13,7 @@ public class ShootRocketTests {
 		Assert.Equal(new[] { 90f, 90, 180, 180 }, rockets.Select(r => MathF.Round(r.transform.rotation)));
 		foreach (var r in rockets) {
 			Assert.Equal("turret", r.transform.GetChild(1).gameObject.name);
-			Assert.Equal(r.transform.TransformDirection(new Vector3(0, 0, -1)), r.GetComponent<Rigidbody>().force);
+			Assert.Equal(r.transform.TransformDirection(new Vector3(0, 0, -20)), r.GetComponent<Rigidbody>().velocity);
 		}
 		Assert.Equal(new[] { false, false, false, true }, rockets.Select(r => (bool)r));
 	}
@@ -25,7 +25,7 @@ public class ShootRocketTests {
 		var robot = new GameObject("robot") { tag = "Player" };
 		robot.transform.position = new Vector3(distance, 0, 0);
 		Engine.Run(frame => {
-			robot.SetActive(frame < robotGoneAt);
+			robot.activeSelf = frame < robotGoneAt;
 			if (frame == 20) new GameObject("car") { tag = "PlayerCar" };
 		});
 		Assert.Equal(rockets, Rockets().Count);
