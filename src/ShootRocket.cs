@@ -45,7 +45,7 @@ public class ShootRocket : MonoBehaviour {
         {
 			// Fires only when the target is closer than 20 units.
 			if (Vector3.Distance(targetBody.position, transform.position)<20) {
-				GameObject rocket = Instantiate (rlRocket, rocketPoint.transform.position, rocketPoint.transform.rotation)as GameObject;
+				GameObject rocket = Instantiate (rlRocket, rocketPoint.transform.position, rocketPoint.transform.rotation);
 				// The rocket prefab must have at least two children; the second one gets this
 				// turret's name.
 				rocket.transform.GetChild (1).gameObject.name = gameObject.name;
