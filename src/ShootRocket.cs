@@ -8,14 +8,14 @@ public class ShootRocket : MonoBehaviour {
 
     Transform targetBody;
     GameObject robot;
-    GameObject player;
+    GameObject car;
 	public void Start () {
 
 		// The first call comes one second after Start, then every three seconds.
 		InvokeRepeating("rocketShoot", 1f, 3f);
 
 		robot = GameObject.FindGameObjectWithTag ("Player");
-		player = GameObject.FindGameObjectWithTag ("PlayerCar");
+		car = GameObject.FindGameObjectWithTag ("PlayerCar");
 
 	}
 
@@ -26,15 +26,15 @@ public class ShootRocket : MonoBehaviour {
 				targetBody = robot.transform;
 				// Using the turret's own height keeps it turning only around the vertical axis.
 				transform.LookAt (new Vector3 (robot.transform.position.x, transform.position.y, robot.transform.position.z));
-			} else if (player) {
-				if (player.activeSelf) {
-					targetBody = player.transform;
-					transform.LookAt (new Vector3 (player.transform.position.x, transform.position.y, player.transform.position.z));
+			} else if (car) {
+				if (car.activeSelf) {
+					targetBody = car.transform;
+					transform.LookAt (new Vector3 (car.transform.position.x, transform.position.y, car.transform.position.z));
 				}
 			} else {
 				// The car is searched for again only while the robot is inactive and no car has
 				// been found yet.
-				player = GameObject.FindGameObjectWithTag ("PlayerCar");
+				car = GameObject.FindGameObjectWithTag ("PlayerCar");
 			}
 		}
 	}
